@@ -467,8 +467,8 @@ namespace P2P_Terminator
             //Content of each column defined in parantheses
             DataGridViewCheckBoxColumn checkboxColumn = new DataGridViewCheckBoxColumn();
             checkboxColumn.HeaderText = " ";
-            // A ticked box stores "0" and an unticked one "1". The kill handler compares against
-            // TrueValue and FalseValue, not literals.
+            // A ticked box stores "0" and an unticked one "1" (Mono stores a bool instead). The kill
+            // handler reads the tick from the cell's FormattedValue, which is true for a tick on both.
             checkboxColumn.FalseValue = "1";
             checkboxColumn.TrueValue = "0";
             // Inserted at index 0 so the checkbox is always column 0. The kill handler reads cells
@@ -579,6 +579,8 @@ namespace P2P_Terminator
             string[] installedLocation = new string[(int)dataGridView1.Rows.Count];
             int appCounts = 0;
             
+            // Commit a pending tick: a ToolStrip button takes no focus, so the cell's edit is still open.
+            dataGridView1.EndEdit();
             // Get list of all apps that are to be stopped, by checking if the checkbox is checked 
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
@@ -586,7 +588,7 @@ namespace P2P_Terminator
                 
                 dataGridView1.Rows[0].Cells[1].Selected = true;
                 
-                if (cs.Value == cs.TrueValue)
+                if (true.Equals(cs.FormattedValue))
                 {
                         // Cells[2] holds the application name, because the checkbox sits at 0 and
                         // the vendor at 1. So names, not paths, are passed for termination.

@@ -97,6 +97,29 @@ public class P2PTerminatorTests : IDisposable
     }
 
     [Fact]
+    public void TerminateSelectedStopsOnlyTheTickedApplication()
+    {
+        Process ticked = Start("deluge");
+        Process unticked = Start("nicotine");
+        using (P2PTerminator form = new P2PTerminator())
+        {
+            form.Show();
+            DataGridView grid = Field<DataGridView>(form, "dataGridView1");
+            DataGridViewRow row = RowOf(grid, "Deluge");
+            grid.CurrentCell = row.Cells[0];
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row.Index) });
+            Field<ToolStripButton>(form, "toolStripButton2").PerformClick();
+
+            Assert.True(ticked.WaitForExit(5000));
+            Assert.Equal("Stopped", row.Cells["status"].Value);
+            Assert.True(row.Cells[0].ReadOnly);
+            Assert.False(unticked.HasExited);
+            Assert.Equal("Running", RowOf(grid, "Nicotine+").Cells["status"].Value);
+        }
+    }
+
+    [Fact]
     public void TerminateAnswersStatusAtEachIndexAndSkipsNullEntries()
     {
         Process process = Start("amule");
