@@ -27,9 +27,7 @@ public class P2PTerminatorTests : IDisposable
     public void Dispose()
     {
         foreach (Process process in started)
-        {
-            try { Process.GetProcessById(process.Id).Kill(); } catch (ArgumentException) { } catch (InvalidOperationException) { }
-        }
+            if (!process.HasExited) process.Kill();
         Environment.SetEnvironmentVariable("PATH", oldPath);
         if (oldExceptions != null) File.WriteAllText(exceptionsFile, oldExceptions); else File.Delete(exceptionsFile);
         Directory.Delete(fakeFolder, true);

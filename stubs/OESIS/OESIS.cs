@@ -72,8 +72,9 @@ namespace OESIS
         {
             foreach (string directory in (Environment.GetEnvironmentVariable("PATH") ?? "").Split(Path.PathSeparator))
             {
-                if (directory.Length > 0 && File.Exists(Path.Combine(directory, executable)))
-                    return Path.Combine(directory, executable);
+                string path = Path.Combine(directory, executable);
+                if (directory.Length > 0 && File.Exists(path))
+                    return path;
             }
             return null;
         }
