@@ -576,7 +576,7 @@ namespace P2P_Terminator
             int[] rowIndexArray = new int[(int)dataGridView1.Rows.Count];
             // Both arrays are sized for every row being ticked. Only the first appCounts entries
             // are filled.
-            string[] installedLocation = new string[(int)dataGridView1.Rows.Count];
+            string[] appNames = new string[(int)dataGridView1.Rows.Count];
             int appCounts = 0;
             
             // Commit a pending tick: a ToolStrip button takes no focus, so the cell's edit is still open.
@@ -592,7 +592,7 @@ namespace P2P_Terminator
                 {
                         // Cells[2] holds the application name, because the checkbox sits at 0 and
                         // the vendor at 1. So names, not paths, are passed for termination.
-                        installedLocation[appCounts] = row.Cells[2].Value.ToString();
+                        appNames[appCounts] = row.Cells[2].Value.ToString();
                             rowIndexArray[appCounts++] = row.Index;
                 }
 
@@ -601,11 +601,11 @@ namespace P2P_Terminator
             // When nothing is ticked, the terminate call is skipped entirely.
             if (appCounts > 0)
             {
-                string[] status = m_P2POESISCall.TerminateP2PApplications(installedLocation);
+                string[] status = m_P2POESISCall.TerminateP2PApplications(appNames);
                 for (int i = 0; i < appCounts; i++)
                 // All applications have been stopped update the status in grid and uncheck stopped apps
                 {
-                    // This assumes status[i] answers the i-th entry of installedLocation, in the
+                    // This assumes status[i] answers the i-th entry of appNames, in the
                     // same order.
                     dataGridView1.Rows[rowIndexArray[i]].Cells["status"].Value = status[i];
 
