@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections; 
 using System.Diagnostics;
-using P2P_Terminator;
 using Microsoft.Win32;
 
 namespace P2P_Terminator
@@ -573,10 +572,10 @@ namespace P2P_Terminator
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
             // Kill the selected P2P apps
-            int[] rowIndexArray = new int[(int)dataGridView1.Rows.Count];
+            int[] rowIndexArray = new int[dataGridView1.Rows.Count];
             // Both arrays are sized for every row being ticked. Only the first appCounts entries
             // are filled.
-            string[] appNames = new string[(int)dataGridView1.Rows.Count];
+            string[] appNames = new string[dataGridView1.Rows.Count];
             int appCounts = 0;
             
             // Commit a pending tick: a ToolStrip button takes no focus, so the cell's edit is still open.
