@@ -470,8 +470,8 @@ namespace P2P_Terminator
             // handler reads the tick from the cell's FormattedValue, which is true for a tick on both.
             checkboxColumn.FalseValue = "1";
             checkboxColumn.TrueValue = "0";
-            // Inserted at index 0 so the checkbox is always column 0. The kill handler reads cells
-            // by position: 0 is the checkbox and 2 is the application name.
+            // Inserted at index 0 so the checkbox is always column 0, where the kill handler reads
+            // it by position.
             dataGridView1.Columns.Insert(0, checkboxColumn);
 
             dataGridView1.Columns.Add("applicationVendor", "Application Vendor");
@@ -585,13 +585,12 @@ namespace P2P_Terminator
             {
                 DataGridViewCheckBoxCell cs = row.Cells[0] as DataGridViewCheckBoxCell;
                 
-                dataGridView1.Rows[0].Cells[1].Selected = true;
+                dataGridView1.Rows[0].Cells["applicationVendor"].Selected = true;
                 
                 if (true.Equals(cs.FormattedValue))
                 {
-                        // Cells[2] holds the application name, because the checkbox sits at 0 and
-                        // the vendor at 1. So names, not paths, are passed for termination.
-                        appNames[appCounts] = row.Cells[2].Value.ToString();
+                        // Names, not paths, are passed for termination.
+                        appNames[appCounts] = row.Cells["applicationName"].Value.ToString();
                             rowIndexArray[appCounts++] = row.Index;
                 }
 
